@@ -79,6 +79,15 @@ namespace SituationMonitor.Controls
 
 		private void DrawBoard(Graphics gr)
 		{
+			float height = gr.ClipBounds.Height;
+			gr.FillRectangle(brsBoard, gr.ClipBounds);
+			// The pitch with its halfway line and the 9 metre centre circle.
+			gr.DrawRectangle(circlePen, NormWidth(gr, BORDER), height - NormY(gr, -34), NormWidth(gr, 105), NormHeight(gr, 68));
+			gr.DrawLine(circlePen, NormX(gr, 0), height - NormY(gr, -34), NormX(gr, 0), height - NormY(gr, 34));
+			DrawCircle(gr, NormX(gr, 0), NormY(gr, 0), NormWidth(gr, 9), NormHeight(gr, 9));
+			// The penalty areas, 16 metres deep and 40 wide, on each goal line.
+			gr.DrawRectangle(circlePen, NormWidth(gr, BORDER), height - NormY(gr, -20), NormWidth(gr, 16), NormHeight(gr, 40));
+			gr.DrawRectangle(circlePen, NormWidth(gr, PITCH_LENGTH - BORDER - 16), height - NormY(gr, -20), NormWidth(gr, 16), NormHeight(gr, 40));
 		}
 
 		private void DrawBitmap(Graphics gr, int x, int y, Bitmap bitmap)
