@@ -68,13 +68,19 @@ namespace SituationMonitor.Controls
 			// A new bitmap on each redraw, sized to the box at that moment; it does not follow
 			// later resizes.
 			Bitmap bmpGameboard = new Bitmap(pictureBox.Width, pictureBox.Height);
-			Graphics gr = Graphics.FromImage(bmpGameboard);
-			gr.Clip = new Region(new RectangleF(0, 0, pictureBox.Width, pictureBox.Height));
+			using (Graphics gr = Graphics.FromImage(bmpGameboard))
+			using (Region clip = new Region(new RectangleF(0, 0, pictureBox.Width, pictureBox.Height)))
+			{
+				gr.Clip = clip;
 	
-			DrawBoard(gr);
-			DrawObjects(gr, row);
+				DrawBoard(gr);
+				DrawObjects(gr, row);
+			}
 
+			Image previous = this.pictureBox.Image;
 			this.pictureBox.Image = bmpGameboard;
+			if (previous != null)
+				previous.Dispose();
 		}
 
 		private void DrawBoard(Graphics gr)

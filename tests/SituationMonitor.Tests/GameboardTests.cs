@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -48,7 +49,10 @@ namespace SituationMonitor.Tests
 				<Object type='line' x='-40' y='25' x2='-10' y2='25' />
 				<Object type='line' x='10' y='25' x2='40' y2='25' color='Red' />
 				</Situation></Situations>"));
+			Image empty = Board.Get<PictureBox>(board, "pictureBox").Image;
 			Board.Combo(board).SelectedIndex = 0;
+			// The replaced image is released, so its size can no longer be read.
+			Assert.Throws<ArgumentException>(() => empty.Width);
 			Assert.Equal(Color.Red.ToArgb(), Board.At(board, -30, -20).ToArgb());
 			Assert.Equal(Color.Green.ToArgb(), Board.At(board, 30, -20).ToArgb());
 			Assert.Equal(Color.Purple.ToArgb(), Board.At(board, -25, 25).ToArgb());
