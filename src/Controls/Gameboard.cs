@@ -221,12 +221,12 @@ namespace SituationMonitor.Controls
 
 		private int NormWidth(Graphics gr, int value)
 		{
-			return Norm(PITCH_LENGTH, (int)Math.Ceiling((double)gr.ClipBounds.Width), value);
+			return Norm(PITCH_LENGTH, (int)Math.Ceiling(gr.ClipBounds.Width), value);
 		}
 
 		private int NormHeight(Graphics gr, int value)
 		{
-			return Norm(PITCH_WIDTH, (int)Math.Ceiling((double)gr.ClipBounds.Height), value);
+			return Norm(PITCH_WIDTH, (int)Math.Ceiling(gr.ClipBounds.Height), value);
 		}
 
 		/// <summary>
@@ -265,8 +265,7 @@ namespace SituationMonitor.Controls
 		{
 			if (row != null && gr != null)
 			{
-				SituationsDataset.ObjectRow[] rows = row.GetObjectRows();
-				foreach(SituationsDataset.ObjectRow r in rows)
+				foreach(SituationsDataset.ObjectRow r in row.GetObjectRows())
 					DrawObject(gr, r);
 			}
 		}
